@@ -80,9 +80,9 @@ public class KeyPadPlayer : MonoBehaviour
     
     public KeyPadPlayer()
     {
-        // counter starts at -1, so numAssign skips the first press after load and only the second
-        // lands in slot one; after a wrong entry counter is 0, so the first press counts.
-        counter = -1;
+        // counter starts at 0, so the first press after load lands in slot one, as after a wrong
+        // entry.
+        counter = 0;
         actualKeyCode = 9999;
     }
     
@@ -236,8 +236,7 @@ public class KeyPadPlayer : MonoBehaviour
     
     public virtual void numAssign()
     {
-        // counter picks the slot; with -1 or 4 and above no slot is written, but counter still
-        // goes up.
+        // counter picks the slot; with 4 and above no slot is written, but counter still goes up.
         switch (counter)
         {
         	case 0:
