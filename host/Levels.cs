@@ -226,9 +226,9 @@ public static class Levels
 		{
 			foreach (FieldInfo field in behaviour.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
 			{
-				List<Component> fits = all.FindAll(field.FieldType.IsInstanceOfType);
 				if (field.GetValue(behaviour) != null)
 					continue;
+				List<Component> fits = all.FindAll(field.FieldType.IsInstanceOfType);
 				if (typeof(Component).IsAssignableFrom(field.FieldType) && fits.Count == 1)
 					field.SetValue(behaviour, fits[0]);
 				else if (field.FieldType == typeof(Texture2D) || field.FieldType == typeof(Material) || field.FieldType == typeof(AudioClip))

@@ -11,12 +11,12 @@ namespace UnityEngine
 {
 	public static class Engine
 	{
-		public static TextWriter output = Console.Out;
+		private static TextWriter output = Console.Out;
 
 		/// <summary>
 		/// Builds a level's objects, as its scene would; handed in by the start program.
 		/// </summary>
-		public static Action<int> buildLevel;
+		private static Action<int> buildLevel;
 
 		public static readonly List<GameObject> objects = new List<GameObject>();
 
@@ -24,7 +24,7 @@ namespace UnityEngine
 
 		internal static int? nextLevel;
 
-		public static int frame;
+		private static int frame;
 
 		private static readonly List<Routine> routines = new List<Routine>();
 
@@ -91,7 +91,8 @@ namespace UnityEngine
 			frame++;
 			Input.Next();
 			Triggers();
-			foreach (MonoBehaviour behaviour in Behaviours())
+			List<MonoBehaviour> behaviours = Behaviours();
+			foreach (MonoBehaviour behaviour in behaviours)
 			{
 				if (behaviour.enabled && !behaviour.started)
 				{
@@ -105,9 +106,9 @@ namespace UnityEngine
 				foreach (MonoBehaviour behaviour in hit.collider.gameObject.components.OfType<MonoBehaviour>().ToList())
 					Send(behaviour, "OnMouseDown");
 			}
-			foreach (MonoBehaviour behaviour in Behaviours())
+			foreach (MonoBehaviour behaviour in behaviours)
 			{
-				if (behaviour.enabled)
+				if (behaviour.enabled && behaviour.started)
 					Send(behaviour, "Update");
 			}
 			foreach (Routine routine in routines.ToList())
@@ -117,9 +118,9 @@ namespace UnityEngine
 			}
 			GUI.drawn.Clear();
 			GUI.tooltip = "";
-			foreach (MonoBehaviour behaviour in Behaviours())
+			foreach (MonoBehaviour behaviour in behaviours)
 			{
-				if (behaviour.enabled)
+				if (behaviour.enabled && behaviour.started)
 				{
 					GUI.color = Color.white;
 					Send(behaviour, "OnGUI");
