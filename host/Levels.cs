@@ -5,9 +5,9 @@ using System.Reflection;
 using UnityEngine;
 
 /// <summary>
-/// Builds levels 0 to 3 as their scenes would. Objects look at from -z, 1.5 units away, with nothing
-/// else in the way, unless the game hides them inside another until that one opens. Art and sound
-/// are blank placeholders, named after the field that holds them or as the scripts compare them.
+/// Builds levels 0 to 3 as their scenes would. Each object is seen from -z, 1.5 units away, with
+/// nothing else in the way, unless the game hides it inside another until that one opens. Art and
+/// sound are blank placeholders, named after the field that holds them or as the scripts compare them.
 /// </summary>
 public static class Levels
 {
@@ -120,6 +120,7 @@ public static class Levels
 		Plane("DigitThreePlane", 40.1f).AddComponent<DigitThreePlane>();
 		Plane("DigitFourPlane", 40.3f).AddComponent<DigitFourPlane>();
 		GameObject screen = Plane("KeyPadScreen", 43.5f);
+		screen.GetComponent<Renderer>().material = Asset<Material>("locked");
 		screen.AddComponent<AudioSource>();
 		screen.AddComponent<KeyPadChange>();
 		KeyPadPlayer keypad = screen.AddComponent<KeyPadPlayer>();
@@ -184,7 +185,7 @@ public static class Levels
 	private static GameObject Plane(string name, float x)
 	{
 		GameObject plane = Thing(name, x, 1.6f, 29.69f);
-		plane.AddComponent<Renderer>().material = Asset<Material>("locked");
+		plane.AddComponent<Renderer>();
 		return plane;
 	}
 
