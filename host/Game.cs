@@ -24,7 +24,8 @@ public class Game
 		{
 			case "look":
 			case "go":
-				if (target == null || Camera.main == null)
+				GameObject player = Engine.objects.Find(o => o.tag == "Player");
+				if (target == null || player == null)
 				{
 					output.WriteLine("there is no " + name + " here");
 					return;
@@ -34,7 +35,6 @@ public class Game
 				// look stands 1.5 units in front of the object, at the camera's own height.
 				float away = words[0] == "look" ? 1.5f : 0;
 				camera.position = new Vector3(at.x, camera.position.y, at.z - away);
-				GameObject player = Engine.objects.Find(o => o.tag == "Player");
 				player.transform.position = new Vector3(at.x, player.transform.position.y, at.z - away);
 				if (away > 0)
 					camera.rotation = Quaternion.Euler((float) (Math.Atan2(camera.position.y - at.y, away) * 180 / Math.PI), 0, 0);
