@@ -27,7 +27,7 @@ public class Game
 				GameObject player = Engine.objects.Find(o => o.tag == "Player");
 				if (target == null || player == null)
 				{
-					output.WriteLine("there is no " + name + " here");
+					output.WriteLine("you can't reach " + name + " here");
 					return;
 				}
 				Transform camera = Camera.main.transform;
