@@ -17,10 +17,11 @@ public class AmIBeingLookedAt : UnityEngine.MonoBehaviour
 		{
 			if (Input.GetMouseButtonUp(0))
 			{
-				// Once doThis has cleared onceOff, later clicks neither print nor run doThis again.
+				print("I'm seen!");
+				// Once doThis has cleared onceOff, later clicks only print and never run doThis
+				// again.
 				if (onceOff)
 				{
-					print("I'm seen!");
 					doThis();
 				}
 			}

@@ -32,15 +32,16 @@ public class JobTests
 	}
 
 	[Fact]
-	public void LookedAtNameIsPublishedAndPaintingIsSeenOnce()
+	public void LookedAtNameIsPublishedAndPaintingIsSeenOnEachClick()
 	{
 		Play play = Room();
 		play.Do("look Key1");
 		Assert.Equal("Key1", WhatAmILookingAt.currentObject);
 		play.Do("point 512 0");
 		Assert.Equal("none", WhatAmILookingAt.currentObject);
-		string said = play.Do("look Painting", "click", "click");
-		Assert.Single(Regex.Matches(said, "I'm seen!"));
+		Assert.Single(Regex.Matches(play.Do("look Painting", "click"), "I'm seen!"));
+		Assert.False(Get<AmIBeingLookedAt>("Painting").onceOff);
+		Assert.Single(Regex.Matches(play.Do("click"), "I'm seen!"));
 	}
 
 	[Fact]
