@@ -35,7 +35,7 @@ public class BookCaseLeverScript : UnityEngine.MonoBehaviour
 			}
 			// GetMouseButton is true on every held frame; setting pull in leverPlay keeps the
 			// sound and grab from repeating.
-			if (Input.GetMouseButton(0))
+			if (Input.GetMouseButton(0) && ((UnityEngine.Object) pickup.cursor).name == "HandCursorOpen")
 			{
 				if (!pull)
 				{

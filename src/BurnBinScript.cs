@@ -47,9 +47,7 @@ public class BurnBinScript : UnityEngine.MonoBehaviour
 		nofireyet = false;
 		fire = ((ParticleEmitter) GameObject.Find("flames").GetComponent(typeof(ParticleEmitter) ));
 		fire.emit = true;
-		AudioClip _ = flameSound;
-		// audio plays whatever clip the AudioSource already holds; flameSound is read but never
-		// assigned to it.
+		audio.clip = flameSound;
 		audio.Play();
 		yield return new WaitForSeconds(2);
 		// The magnet is moved to this fixed world position after two seconds of flames.

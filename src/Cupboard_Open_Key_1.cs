@@ -46,7 +46,7 @@ public class Cupboard_Open_Key_1 : UnityEngine.MonoBehaviour
 		// Removes the key from the selected slot, so that slot must still hold key 1 when clicked.
 		inv.makeBlank(inv.selectedSlot);
 		pickup.allFalse();
-		AudioClip _ = cupboardSound;
+		audio.clip = cupboardSound;
 		audio.Play();
 		int i = 0;
 		// 70 steps of 1 degree open the door 70 degrees; each wait lasts at least one frame.

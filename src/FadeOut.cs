@@ -12,7 +12,8 @@ public class FadeOut : MonoBehaviour
 	
 	
 	public virtual void OnGUI(){
-	   alpha += fadeDir * fadeSpeed * Time.deltaTime;
+	   if (Event.current.type == EventType.Repaint)
+	      alpha += fadeDir * fadeSpeed * Time.deltaTime;
 	   alpha = Mathf.Clamp01(alpha);
 	   
 	   Color thisColor = GUI.color;

@@ -36,10 +36,12 @@ public class KeyPadChange : MonoBehaviour
         
         renderer.material = denied;
         
-        // The denied screen stays up for 3 s, then returns to the locked material.
+        // The denied screen stays up for 3 s, then returns to the locked material unless the door
+        // has been opened meanwhile.
         yield return new WaitForSeconds(3);
         
-        renderer.material = locked;
+        if (!doorOpen)
+            renderer.material = locked;
     }
 
     public virtual void Main(){}

@@ -34,6 +34,10 @@ public class TapScript : UnityEngine.MonoBehaviour
                     pickup.allFalse();
                 }
             }
+            else
+            {
+                pickup.canFillBottle = false;
+            }
         }
         else
         {

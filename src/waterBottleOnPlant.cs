@@ -83,12 +83,9 @@ public class waterBottleOnPlant : MonoBehaviour
             tempVect.z = balThree = (transform.localScale.z + 0.01f);
             transform.localScale = tempVect;
             
-            float rotThree;
-            Quaternion tempQuat = transform.rotation;
-            // Adds to the raw quaternion y component without normalizing, 0.005 per step, 1.5 over
-            // the loop.
-            tempQuat.y = rotThree = (transform.rotation.y + 0.005f);
-            transform.rotation = tempQuat;
+            // Turns 0.573 degrees about its own up axis a step, the turn that 0.005 on an upright
+            // rotation's quaternion y gives, so 172 degrees over the loop.
+            transform.Rotate(Vector3.up * 0.573f);
             
         	yield return new WaitForSeconds(0.01f);
         	i++;

@@ -145,6 +145,8 @@ public class JobTests
 	{
 		Play play = Room();
 		play.Pickups();
+		Assert.DoesNotContain("BookLever", play.Use(1, "LeverBook") + play.Do("wait 2", "slot 0"));
+		Assert.Equal(0, Yaw("Safe"));
 		Assert.Contains("animation BookLever on LeverBook", play.Do("look LeverBook", "click", "wait 2"));
 		Assert.Equal(-60, Yaw("Safe"), 1);
 		play.Take("Key3");

@@ -309,9 +309,22 @@ namespace UnityEngine
 		public static bool showCursor = true;
 	}
 
+	public enum EventType
+	{
+		Repaint
+	}
+
 	public class Event
 	{
 		public static readonly Event current = new Event();
+
+		/// <summary>
+		/// The engine stand-in sends OnGUI once a frame, as the repaint.
+		/// </summary>
+		public EventType type
+		{
+			get { return EventType.Repaint; }
+		}
 
 		/// <summary>
 		/// The pointer, with the origin at the top left as GUI draws.
