@@ -26,7 +26,7 @@ public class BookCaseLeverScript : UnityEngine.MonoBehaviour
 		// in that state.
 		if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, transform.name) && inv.inventoryShown)
 		{
-			if (((UnityEngine.Object) pickup.cursor).name == "HandCursorOpen")
+			if (pickup.cursor.name == "HandCursorOpen")
 			{
 				if (!pull)
 				{
@@ -35,7 +35,7 @@ public class BookCaseLeverScript : UnityEngine.MonoBehaviour
 			}
 			// GetMouseButton is true on every held frame; setting pull in leverPlay keeps the
 			// sound and grab from repeating.
-			if (Input.GetMouseButton(0) && ((UnityEngine.Object) pickup.cursor).name == "HandCursorOpen")
+			if (Input.GetMouseButton(0) && pickup.cursor.name == "HandCursorOpen")
 			{
 				if (!pull)
 				{

@@ -26,7 +26,7 @@ public class BurnBinScript : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
 		// Needs the lighter cursor, which CursorThing sets as the selected item's cursor.
-		if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, transform.name) && ((UnityEngine.Object) pickup.cursor).name == "LighterIcon" && inv.inventoryShown)
+		if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, transform.name) && pickup.cursor.name == "LighterIcon" && inv.inventoryShown)
 		{
 			pickup.canBurnFire = true;
 			// nofireyet stops a held button from starting the coroutine again on later frames.

@@ -56,7 +56,7 @@ public class Button4 : UnityEngine.MonoBehaviour
 		if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, transform.name) && inv.inventoryShown)
 		{
 			// check must be set by other code or in the inspector before this button can be taken.
-			if (((UnityEngine.Object) pickup.cursor).name == "HandCursorOpen" && check)
+			if (pickup.cursor.name == "HandCursorOpen" && check)
 			{
 				pickup.handCanHazButton4 = true;
 				if (Input.GetMouseButton(0))

@@ -58,7 +58,7 @@ public class Button_1_PickupScript : UnityEngine.MonoBehaviour
 		{
 			// Takeable only after the key 1 cupboard has finished opening, since cupboardOpened is
 			// set after the swing.
-			if (((UnityEngine.Object) pickup.cursor).name == "HandCursorOpen" && check.cupboardOpened)
+			if (pickup.cursor.name == "HandCursorOpen" && check.cupboardOpened)
 			{
 				pickup.handCanHazButton1 = true;
 				if (Input.GetMouseButton(0))

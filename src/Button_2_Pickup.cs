@@ -56,7 +56,7 @@ public class Button_2_Pickup : UnityEngine.MonoBehaviour
 		RuntimeServices.SetProperty(item_button2, "cursor", tempcursor);
 		if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, transform.name) && inv.inventoryShown)
 		{
-			if (((UnityEngine.Object) pickup.cursor).name == "HandCursorOpen" && youCanPickMeUp)
+			if (pickup.cursor.name == "HandCursorOpen" && youCanPickMeUp)
 			{
 				pickup.handCanHazButton2 = true;
 				if (Input.GetMouseButton(0))

@@ -60,7 +60,7 @@ public class Button_3_PickUp : UnityEngine.MonoBehaviour
 		if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, transform.name) && inv.inventoryShown)
 		{
 			// Takeable only once the lock box reports lockBoxOpen.
-			if (((UnityEngine.Object) pickup.cursor).name == "HandCursorOpen" && checkLockBox.lockBoxOpen)
+			if (pickup.cursor.name == "HandCursorOpen" && checkLockBox.lockBoxOpen)
 			{
 				pickup.handCanHazButton3 = true;
 				if (Input.GetMouseButton(0))

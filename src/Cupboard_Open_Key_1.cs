@@ -24,7 +24,7 @@ public class Cupboard_Open_Key_1 : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
 		// Needs the key 1 cursor; this flag drives the key 1 cursor image in CursorThing.
-		if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, transform.name) && ((UnityEngine.Object) pickup.cursor).name == "KeyIcon1" && inv.inventoryShown)
+		if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, transform.name) && pickup.cursor.name == "KeyIcon1" && inv.inventoryShown)
 		{
 			pickup.key1CanOpenCupboard = true;
 			// notMoving blocks a second coroutine while the door is swinging; cupboardOpened

@@ -32,13 +32,13 @@ public class EmptyBottlePickUp : MonoBehaviour
 	{
 		// Properties are set by name at runtime, so the item type must expose writable icon,
 		// iconSel, toolTip and cursor members; these are copied again every frame.
-		RuntimeServices.SetProperty(item_emptyBottle, "icon", (object) tempIcon);
-		RuntimeServices.SetProperty(item_emptyBottle, "iconSel", (object) tempIconSel);
-		RuntimeServices.SetProperty(item_emptyBottle, "toolTip", (object) tempToolTip);
-		RuntimeServices.SetProperty(item_emptyBottle, "cursor", (object) tempcursor);
+		RuntimeServices.SetProperty(item_emptyBottle, "icon", tempIcon);
+		RuntimeServices.SetProperty(item_emptyBottle, "iconSel", tempIconSel);
+		RuntimeServices.SetProperty(item_emptyBottle, "toolTip", tempToolTip);
+		RuntimeServices.SetProperty(item_emptyBottle, "cursor", tempcursor);
 		// Pickup needs the object's name to match the looked-at name and the inventory to be
 		// shown; otherwise the hand flag is cleared.
-		if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, (object) transform.name) && inv.inventoryShown)
+		if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, transform.name) && inv.inventoryShown)
 		{
 			if (pickup.cursor.name == "HandCursorOpen")
 			{

@@ -54,14 +54,14 @@ public class Key1Script : UnityEngine.MonoBehaviour
     {
         // Texture and tooltip fields are copied every frame, so Inspector edits reach the held
         // item.
-        RuntimeServices.SetProperty(item_key1, "icon", (object)tempIcon);
-        RuntimeServices.SetProperty(item_key1, "iconSel", (object)tempIconSel);
-        RuntimeServices.SetProperty(item_key1, "toolTip", (object)tempToolTip);
-        RuntimeServices.SetProperty(item_key1, "cursor", (object)tempcursor);
+        RuntimeServices.SetProperty(item_key1, "icon", tempIcon);
+        RuntimeServices.SetProperty(item_key1, "iconSel", tempIconSel);
+        RuntimeServices.SetProperty(item_key1, "toolTip", tempToolTip);
+        RuntimeServices.SetProperty(item_key1, "cursor", tempcursor);
         // Matches by GameObject name, so a renamed key object can never be picked up.
-        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, ((UnityEngine.Object)base.transform).name) && inv.inventoryShown)
+        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, transform.name) && inv.inventoryShown)
         {
-            if (((UnityEngine.Object)pickup.cursor).name == "HandCursorOpen")
+            if (pickup.cursor.name == "HandCursorOpen")
             {
                 // Raised only while the open hand is over this key; cleared whenever the key is
                 // not under the cursor.
@@ -71,7 +71,7 @@ public class Key1Script : UnityEngine.MonoBehaviour
                     // GetMouseButton is true while held, so this runs on the first held frame;
                     // Destroy then stops later frames.
                     inv.pickUp(item_key1);
-                    UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+                    UnityEngine.Object.Destroy(gameObject);
                 }
             }
         }

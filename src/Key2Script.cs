@@ -49,14 +49,14 @@ public class Key2Script : UnityEngine.MonoBehaviour
     public virtual void Update()
     {
         // Properties are refreshed each frame from the Inspector fields before the look check.
-        RuntimeServices.SetProperty(item_key2, "icon", (object)tempIcon);
-        RuntimeServices.SetProperty(item_key2, "iconSel", (object)tempIconSel);
-        RuntimeServices.SetProperty(item_key2, "toolTip", (object)tempToolTip);
-        RuntimeServices.SetProperty(item_key2, "cursor", (object)tempcursor);
+        RuntimeServices.SetProperty(item_key2, "icon", tempIcon);
+        RuntimeServices.SetProperty(item_key2, "iconSel", tempIconSel);
+        RuntimeServices.SetProperty(item_key2, "toolTip", tempToolTip);
+        RuntimeServices.SetProperty(item_key2, "cursor", tempcursor);
         // The key is found by name match against the shared raycast result.
-        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, ((UnityEngine.Object)base.transform).name) && inv.inventoryShown)
+        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, transform.name) && inv.inventoryShown)
         {
-            if (((UnityEngine.Object)pickup.cursor).name == "HandCursorOpen")
+            if (pickup.cursor.name == "HandCursorOpen")
             {
                 // This flag is only set with the open hand; any other cursor leaves it as it was.
                 pickup.handCanHazKey2 = true;
@@ -65,7 +65,7 @@ public class Key2Script : UnityEngine.MonoBehaviour
                     // Hands over the item before destroying this object, which ends further
                     // pickups.
                     inv.pickUp(item_key2);
-                    UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+                    UnityEngine.Object.Destroy(gameObject);
                 }
             }
         }

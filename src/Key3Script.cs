@@ -51,21 +51,21 @@ public class Key3Script : UnityEngine.MonoBehaviour
     public virtual void Update()
     {
         // Copied every frame so the held item mirrors the Inspector fields.
-        RuntimeServices.SetProperty(item_key3, "icon", (object)tempIcon);
-        RuntimeServices.SetProperty(item_key3, "iconSel", (object)tempIconSel);
-        RuntimeServices.SetProperty(item_key3, "toolTip", (object)tempToolTip);
-        RuntimeServices.SetProperty(item_key3, "cursor", (object)tempcursor);
-        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, ((UnityEngine.Object)base.transform).name) && inv.inventoryShown)
+        RuntimeServices.SetProperty(item_key3, "icon", tempIcon);
+        RuntimeServices.SetProperty(item_key3, "iconSel", tempIconSel);
+        RuntimeServices.SetProperty(item_key3, "toolTip", tempToolTip);
+        RuntimeServices.SetProperty(item_key3, "cursor", tempcursor);
+        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, transform.name) && inv.inventoryShown)
         {
             // Both the open hand and canPickMeUp are needed before pickup is allowed.
-            if (((UnityEngine.Object)pickup.cursor).name == "HandCursorOpen" && canPickMeUp)
+            if (pickup.cursor.name == "HandCursorOpen" && canPickMeUp)
             {
                 pickup.handCanHazKey3 = true;
                 if (UnityEngine.Input.GetMouseButton(0))
                 {
                     // Pickup happens once because the object is destroyed right after.
                     inv.pickUp(item_key3);
-                    UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+                    UnityEngine.Object.Destroy(gameObject);
                 }
             }
         }

@@ -20,7 +20,7 @@ public class LookWindow : UnityEngine.MonoBehaviour
     public virtual void Update()
     {
         // notSeenYet is set true inside the coroutine, so the scare plays once per scene.
-        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, (object)"Window") && !notSeenYet)
+        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "Window") && !notSeenYet)
             StartCoroutine_Auto(scarey());
     }
 
@@ -28,12 +28,12 @@ public class LookWindow : UnityEngine.MonoBehaviour
     {
         notSeenYet = true;
         UnityEngine.AudioClip audioClip = boo;
-        ((UnityEngine.Component)base.transform).audio.Play();
+        audio.Play();
         // Moves the figure into view for 0.4 seconds, then back to its hidden position.
         craw.position = new UnityEngine.Vector3(33.55505f, 0.02277398f, 21.68588f);
         yield return new UnityEngine.WaitForSeconds(0.4f);
         craw.position = new UnityEngine.Vector3(33.35616f, -1.181035f, 21.6661f);
-        ((UnityEngine.Component)base.transform).audio.Stop();
+        audio.Stop();
     }
 
     public virtual void Main()

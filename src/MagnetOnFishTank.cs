@@ -50,14 +50,14 @@ public class MagnetOnFishTank : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        RuntimeServices.SetProperty(item_key4, "icon", (object)tempIcon);
-        RuntimeServices.SetProperty(item_key4, "iconSel", (object)tempIconSel);
-        RuntimeServices.SetProperty(item_key4, "toolTip", (object)tempToolTip);
-        RuntimeServices.SetProperty(item_key4, "cursor", (object)tempcursor);
+        RuntimeServices.SetProperty(item_key4, "icon", tempIcon);
+        RuntimeServices.SetProperty(item_key4, "iconSel", tempIconSel);
+        RuntimeServices.SetProperty(item_key4, "toolTip", tempToolTip);
+        RuntimeServices.SetProperty(item_key4, "cursor", tempcursor);
         // The tank is matched by name; the magnet cursor is required instead of the hand.
-        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, ((UnityEngine.Object)base.transform).name) && inv.inventoryShown)
+        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, transform.name) && inv.inventoryShown)
         {
-            if (((UnityEngine.Object)pickup.cursor).name == "MagnetIcon" && check)
+            if (pickup.cursor.name == "MagnetIcon" && check)
             {
                 // Tells the cursor the magnet can act here; cleared when the tank is not looked
                 // at.

@@ -51,14 +51,14 @@ public class MagnetPickup : UnityEngine.MonoBehaviour
     public virtual void Update()
     {
         // Refreshed each frame so Inspector changes reach the held magnet item.
-        RuntimeServices.SetProperty(item_magnet, "icon", (object)tempIcon);
-        RuntimeServices.SetProperty(item_magnet, "iconSel", (object)tempIconSel);
-        RuntimeServices.SetProperty(item_magnet, "toolTip", (object)tempToolTip);
-        RuntimeServices.SetProperty(item_magnet, "cursor", (object)tempcursor);
+        RuntimeServices.SetProperty(item_magnet, "icon", tempIcon);
+        RuntimeServices.SetProperty(item_magnet, "iconSel", tempIconSel);
+        RuntimeServices.SetProperty(item_magnet, "toolTip", tempToolTip);
+        RuntimeServices.SetProperty(item_magnet, "cursor", tempcursor);
         // Requires the exact object name and a visible inventory before any pickup.
-        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, ((UnityEngine.Object)base.transform).name) && inv.inventoryShown)
+        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, transform.name) && inv.inventoryShown)
         {
-            if (((UnityEngine.Object)pickup.cursor).name == "HandCursorOpen" && youCanPickMeUp)
+            if (pickup.cursor.name == "HandCursorOpen" && youCanPickMeUp)
             {
                 // Only raised with the open hand and pickup allowed.
                 pickup.handCanHazMagnet = true;
@@ -66,7 +66,7 @@ public class MagnetPickup : UnityEngine.MonoBehaviour
                 {
                     // The magnet is added then its scene object is destroyed, so it is taken once.
                     inv.pickUp(item_magnet);
-                    UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+                    UnityEngine.Object.Destroy(gameObject);
                 }
             }
         }

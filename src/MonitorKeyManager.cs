@@ -41,7 +41,7 @@ public class MonitorKeyManager : UnityEngine.MonoBehaviour
     {
         // Button 1 only works on the object named "Monitor" with the matching button cursor and
         // once.
-        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, (object)"Monitor") && ((UnityEngine.Object)pickup.cursor).name == "ButtonIcon1" && firstTryButton1 && inv.inventoryShown)
+        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "Monitor") && pickup.cursor.name == "ButtonIcon1" && firstTryButton1 && inv.inventoryShown)
         {
             pickup.buttonOnMonitor1 = true;
             if (UnityEngine.Input.GetMouseButton(0))
@@ -59,7 +59,7 @@ public class MonitorKeyManager : UnityEngine.MonoBehaviour
             pickup.buttonOnMonitor1 = false;
         }
         // Same rule for the second button and digit.
-        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, (object)"Monitor") && ((UnityEngine.Object)pickup.cursor).name == "ButtonIcon2" && firstTryButton2 && inv.inventoryShown)
+        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "Monitor") && pickup.cursor.name == "ButtonIcon2" && firstTryButton2 && inv.inventoryShown)
         {
             pickup.buttonOnMonitor2 = true;
             if (UnityEngine.Input.GetMouseButton(0))
@@ -74,7 +74,7 @@ public class MonitorKeyManager : UnityEngine.MonoBehaviour
             pickup.buttonOnMonitor2 = false;
         }
         // Same rule for the third button and digit.
-        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, (object)"Monitor") && ((UnityEngine.Object)pickup.cursor).name == "ButtonIcon3" && firstTryButton3 && inv.inventoryShown)
+        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "Monitor") && pickup.cursor.name == "ButtonIcon3" && firstTryButton3 && inv.inventoryShown)
         {
             pickup.buttonOnMonitor3 = true;
             if (UnityEngine.Input.GetMouseButton(0))
@@ -89,7 +89,7 @@ public class MonitorKeyManager : UnityEngine.MonoBehaviour
             pickup.buttonOnMonitor3 = false;
         }
         // Same rule for the fourth button and digit.
-        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, (object)"Monitor") && ((UnityEngine.Object)pickup.cursor).name == "ButtonIcon4" && firstTryButton4 && inv.inventoryShown)
+        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "Monitor") && pickup.cursor.name == "ButtonIcon4" && firstTryButton4 && inv.inventoryShown)
         {
             pickup.buttonOnMonitor4 = true;
             if (UnityEngine.Input.GetMouseButton(0))
@@ -111,7 +111,7 @@ public class MonitorKeyManager : UnityEngine.MonoBehaviour
     public virtual void digitSoundPlay()
     {
         UnityEngine.AudioClip a = digitSound;
-        ((UnityEngine.Component)base.transform).audio.Play();
+        audio.Play();
     }
 
     public virtual void Main()

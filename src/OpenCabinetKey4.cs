@@ -27,7 +27,7 @@ public class OpenCabinetKey4 : UnityEngine.MonoBehaviour
     public virtual void Update()
     {
         // Needs the fourth key cursor on this cabinet with the inventory open.
-        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, (object)((UnityEngine.Object)base.transform).name) && ((UnityEngine.Object)pickup.cursor).name == "KeyIcon4" && inv.inventoryShown)
+        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, transform.name) && pickup.cursor.name == "KeyIcon4" && inv.inventoryShown)
         {
             pickup.key4CanOpenCabinet = true;
             // notMoving blocks a second coroutine while the door is moving or after it opened.
@@ -45,10 +45,10 @@ public class OpenCabinetKey4 : UnityEngine.MonoBehaviour
         // Cleared first so clicks held across frames do not start another opening.
         notMoving = false;
         // The key is used up: its slot is blanked and cursor flags reset.
-        inv.makeBlank((object)inv.selectedSlot);
+        inv.makeBlank(inv.selectedSlot);
         pickup.allFalse();
         UnityEngine.AudioClip audioClip = cabinetSound;
-        ((UnityEngine.Component)base.transform).audio.Play();
+        audio.Play();
         int i = 0;
         // 70 steps of 0.01 slide the hinge 0.7 units along z over at least 0.35 seconds.
         while (i < 70)
@@ -60,7 +60,7 @@ public class OpenCabinetKey4 : UnityEngine.MonoBehaviour
             yield return new UnityEngine.WaitForSeconds(0.005f);
             i++;
         }
-        ((UnityEngine.Component)base.transform).audio.Stop();
+        audio.Stop();
         // Lets the fourth button be taken only after the cabinet is fully open.
         but4.check = true;
     }

@@ -28,7 +28,7 @@ public class OpenTrapDoor : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, (object)((UnityEngine.Object)base.transform).name) && ((UnityEngine.Object)pickup.cursor).name == "KeyIcon2" && inv.inventoryShown)
+        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, transform.name) && pickup.cursor.name == "KeyIcon2" && inv.inventoryShown)
         {
             pickup.key2CanOpenTrapdoor = true;
             // trapdoorOpened and notMoving together keep the trapdoor to one opening.
@@ -46,10 +46,10 @@ public class OpenTrapDoor : UnityEngine.MonoBehaviour
         // Set before any yield so the next frame's held click is ignored.
         notMoving = false;
         // The second key is consumed from the selected slot.
-        inv.makeBlank((object)inv.selectedSlot);
+        inv.makeBlank(inv.selectedSlot);
         pickup.allFalse();
         UnityEngine.AudioClip audioclip = trapSound;
-        ((UnityEngine.Component)base.transform).audio.Play();
+        audio.Play();
         int i = 0;
         // 300 steps of 0.01 move the hinge 3 units in negative x over at least 3 seconds.
         while (i < 300)

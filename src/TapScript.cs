@@ -18,10 +18,10 @@ public class TapScript : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, (object)((UnityEngine.Object)base.transform).name) && inv.inventoryShown)
+        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, transform.name) && inv.inventoryShown)
         {
             // Only the bottle cursor can fill at the tap.
-            if (((UnityEngine.Object)pickup.cursor).name == "BottleIcon")
+            if (pickup.cursor.name == "BottleIcon")
             {
                 pickup.canFillBottle = true;
                 if (UnityEngine.Input.GetMouseButton(0))
@@ -30,7 +30,7 @@ public class TapScript : UnityEngine.MonoBehaviour
                     fillBottle.fullUp = true;
                     StartCoroutine_Auto(fillBottle.tapWater());
                     // The empty bottle leaves the selected slot; the cursor flags are reset.
-                    inv.makeBlank((object)inv.selectedSlot);
+                    inv.makeBlank(inv.selectedSlot);
                     pickup.allFalse();
                 }
             }

@@ -29,7 +29,7 @@ public class WhatAmILookingAt : UnityEngine.MonoBehaviour
         UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
         if (UnityEngine.Physics.Raycast(ray, out hitInfo, distance))
         {
-            currentObject = ((UnityEngine.Object)((UnityEngine.Component)hitInfo.collider).gameObject).name;
+            currentObject = hitInfo.collider.gameObject.name;
         }
         else
         {

@@ -27,7 +27,7 @@ public class lockbox : UnityEngine.MonoBehaviour
     public virtual void Update()
     {
         // Needs the third key cursor on the lockbox with the inventory open.
-        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, (object)((UnityEngine.Object)base.transform).name) && ((UnityEngine.Object)pickup.cursor).name == "KeyIcon3" && inv.inventoryShown)
+        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, transform.name) && pickup.cursor.name == "KeyIcon3" && inv.inventoryShown)
         {
             pickup.key3CanOpenLockBox = true;
             if (UnityEngine.Input.GetMouseButton(0) && !lockBoxOpen && notMoving)
@@ -43,10 +43,10 @@ public class lockbox : UnityEngine.MonoBehaviour
     {
         // Cleared before the first yield so one opening runs.
         notMoving = false;
-        inv.makeBlank((object)inv.selectedSlot);
+        inv.makeBlank(inv.selectedSlot);
         pickup.allFalse();
         UnityEngine.AudioClip audioClip = lockBox;
-        ((UnityEngine.Component)base.transform).audio.Play();
+        audio.Play();
         int i = 0;
         // 100 steps of 0.4 degrees turn the lid 40 degrees about the up axis.
         while (i < 100)
@@ -55,7 +55,7 @@ public class lockbox : UnityEngine.MonoBehaviour
             yield return new UnityEngine.WaitForSeconds(0.005f);
             i++;
         }
-        ((UnityEngine.Component)base.transform).collider.enabled = false;
+        collider.enabled = false;
         lockBoxOpen = true;
     }
 

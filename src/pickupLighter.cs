@@ -45,12 +45,12 @@ public class pickupLighter : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        RuntimeServices.SetProperty(item_lighter, "icon", (object)tempIcon);
-        RuntimeServices.SetProperty(item_lighter, "iconSel", (object)tempIconSel);
-        RuntimeServices.SetProperty(item_lighter, "toolTip", (object)tempToolTip);
-        RuntimeServices.SetProperty(item_lighter, "cursor", (object)tempcursor);
+        RuntimeServices.SetProperty(item_lighter, "icon", tempIcon);
+        RuntimeServices.SetProperty(item_lighter, "iconSel", tempIconSel);
+        RuntimeServices.SetProperty(item_lighter, "toolTip", tempToolTip);
+        RuntimeServices.SetProperty(item_lighter, "cursor", tempcursor);
         // Matches the fixed name "LighterPick", not this object's own name.
-        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, (object)"LighterPick") && ((UnityEngine.Object)pickup.cursor).name == "HandCursorOpen" && inv.inventoryShown)
+        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "LighterPick") && pickup.cursor.name == "HandCursorOpen" && inv.inventoryShown)
         {
             // Raised only with the open hand on the lighter.
             pickup.handCanHazLighter = true;
@@ -58,7 +58,7 @@ public class pickupLighter : UnityEngine.MonoBehaviour
             {
                 // The lighter is added and its scene object destroyed, so it is taken once.
                 inv.pickUp(item_lighter);
-                UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+                UnityEngine.Object.Destroy(gameObject);
             }
         }
         else
