@@ -27,7 +27,6 @@ public class LookWindow : UnityEngine.MonoBehaviour
     public virtual IEnumerator scarey()
     {
         notSeenYet = true;
-        UnityEngine.AudioClip audioClip = boo;
         audio.Play();
         // Moves the figure into view for 0.4 seconds, then back to its hidden position.
         craw.position = new UnityEngine.Vector3(33.55505f, 0.02277398f, 21.68588f);

@@ -110,7 +110,6 @@ public class MonitorKeyManager : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void digitSoundPlay()
     {
-        UnityEngine.AudioClip a = digitSound;
         audio.Play();
     }
 

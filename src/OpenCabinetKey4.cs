@@ -47,7 +47,6 @@ public class OpenCabinetKey4 : UnityEngine.MonoBehaviour
         // The key is used up: its slot is blanked and cursor flags reset.
         inv.makeBlank(inv.selectedSlot);
         pickup.allFalse();
-        UnityEngine.AudioClip audioClip = cabinetSound;
         audio.Play();
         int i = 0;
         // 70 steps of 0.01 slide the hinge 0.7 units along z over at least 0.35 seconds.

@@ -48,7 +48,6 @@ public class OpenTrapDoor : UnityEngine.MonoBehaviour
         // The second key is consumed from the selected slot.
         inv.makeBlank(inv.selectedSlot);
         pickup.allFalse();
-        UnityEngine.AudioClip audioclip = trapSound;
         audio.Play();
         int i = 0;
         // 300 steps of 0.01 move the hinge 3 units in negative x over at least 3 seconds.

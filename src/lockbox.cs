@@ -45,7 +45,6 @@ public class lockbox : UnityEngine.MonoBehaviour
         notMoving = false;
         inv.makeBlank(inv.selectedSlot);
         pickup.allFalse();
-        UnityEngine.AudioClip audioClip = lockBox;
         audio.Play();
         int i = 0;
         // 100 steps of 0.4 degrees turn the lid 40 degrees about the up axis.

@@ -97,9 +97,8 @@ public class takeFilledBottle : MonoBehaviour
     public virtual IEnumerator tapWater()
     {
         StartCoroutine(fillSound());
-        float moveUp;
         Vector3 tempVect=transform.position;
-        tempVect.y = moveUp = (transform.position.y + 0.8942482f);
+        tempVect.y = transform.position.y + 0.8942482f;
         transform.position = tempVect;
      
         yield return new WaitForSeconds(1);

@@ -70,17 +70,14 @@ public class waterBottleOnPlant : MonoBehaviour
         // ends at 4.
         while (i<300)
         {
-            float balOne;
             Vector3 tempVect=transform.localScale;
-            tempVect.x = balOne= (transform.localScale.x + 0.01f);
+            tempVect.x = transform.localScale.x + 0.01f;
             transform.localScale = tempVect;
                 
-            float balTwo;
-            tempVect.y = balTwo = (transform.localScale.y + 0.01f);
+            tempVect.y = transform.localScale.y + 0.01f;
             transform.localScale = tempVect;
                 
-            float balThree;
-            tempVect.z = balThree = (transform.localScale.z + 0.01f);
+            tempVect.z = transform.localScale.z + 0.01f;
             transform.localScale = tempVect;
             
             // Turns 0.573 degrees about its own up axis a step, the turn that 0.005 on an upright
