@@ -20,10 +20,10 @@ public class FlashFlickering : MonoBehaviour
     {
         // The light toggles once Time.time passes changeTime: on for timeOn (0.1 s), off for
         // timeOff (0.5 s).
-        if (!(Time.time <= changeTime))
+        if (Time.time > changeTime)
         {
             light.enabled = !light.enabled;
-            if ((light.enabled ))
+            if (light.enabled)
             {
                 changeTime = Time.time + timeOn;
             }

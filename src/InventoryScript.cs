@@ -336,7 +336,7 @@ public class InventoryScript : MonoBehaviour {
 		StartCoroutine(pickup.pickedUp());
 		// allowPickUp turns false after the first fill, which ends the loop so one pickup fills
 		// exactly one slot.
-		for (; ((x < 12) && !(allowPickUp == false)); x++) {
+		for (; x < 12 && allowPickUp; x++) {
 			// A slot counts as empty only when its icon is the very same texture as tempBlankIcon.
 			// An item using that texture as its icon would be treated as empty and overwritten.
 			if ((((dynamic)inventorySpace[x]).icon == tempBlankIcon)) {

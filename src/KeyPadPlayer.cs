@@ -168,61 +168,61 @@ public class KeyPadPlayer : MonoBehaviour
     {
         // Digit presses register on mouse-button release, once per click, while the button object
         // is looked at.
-        if ((RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad0Button") && (Input.GetMouseButtonUp(0) == true)) && RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad0Button"))
+        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad0Button") && (Input.GetMouseButtonUp(0)==true))
         {
             pressedNumber = 0;
             numAssign();
         }
         
-        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad1Button") && (Input.GetMouseButtonUp(0)==true) && RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad1Button"))
+        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad1Button") && (Input.GetMouseButtonUp(0)==true))
         {
             pressedNumber = 1;
             numAssign();
         }
         
-        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad2Button") && (Input.GetMouseButtonUp(0)==true) && RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad2Button"))
+        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad2Button") && (Input.GetMouseButtonUp(0)==true))
         {
             pressedNumber = 2;
             numAssign();
         }
         
-        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad3Button") && (Input.GetMouseButtonUp(0)==true) && RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad3Button"))
+        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad3Button") && (Input.GetMouseButtonUp(0)==true))
         {
             pressedNumber = 3;
             numAssign();
         }
         
-        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad4Button") && (Input.GetMouseButtonUp(0)==true) && RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad4Button"))
+        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad4Button") && (Input.GetMouseButtonUp(0)==true))
         {
             pressedNumber = 4;
             numAssign();
         }
         
-        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad5Button") && (Input.GetMouseButtonUp(0)==true) && RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad5Button"))
+        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad5Button") && (Input.GetMouseButtonUp(0)==true))
         {
             pressedNumber = 5;
             numAssign();
         }
         
-        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad6Button") && (Input.GetMouseButtonUp(0)==true) && RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad6Button"))
+        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad6Button") && (Input.GetMouseButtonUp(0)==true))
         {
             pressedNumber = 6;
             numAssign();
         }
         
-        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad7Button") && (Input.GetMouseButtonUp(0)==true) && RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad7Button"))
+        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad7Button") && (Input.GetMouseButtonUp(0)==true))
         {
             pressedNumber = 7;
             numAssign();
         }
         
-        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad8Button") && (Input.GetMouseButtonUp(0)==true) && RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad8Button"))
+        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad8Button") && (Input.GetMouseButtonUp(0)==true))
         {
             pressedNumber = 8;
             numAssign();
         }
         
-        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad9Button") && (Input.GetMouseButtonUp(0)==true) && RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad9Button"))
+        if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, "KeyPad9Button") && (Input.GetMouseButtonUp(0)==true))
         {
             pressedNumber = 9;
             numAssign();
