@@ -4,10 +4,6 @@ using System.Collections;
 [System.Serializable]
 public class CreditsLine1 : MonoBehaviour
     {
-    public CreditsLine1()
-    {
-    }
-    
     /// <summary>
     /// Shows four credit lines for 10 s each, the last 10.3 s, about 40.3 s in all, then loads
     /// level index 1.

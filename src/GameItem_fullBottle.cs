@@ -11,8 +11,4 @@ public class GameItem_fullBottle
     public UnityEngine.Texture2D iconSel;
     public UnityEngine.Texture2D icon;
     public object toolTip;
-
-    public GameItem_fullBottle() : base()
-    {
-    }
 }

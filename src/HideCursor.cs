@@ -3,10 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class HideCursor : MonoBehaviour
     {
-    public HideCursor()
-    {
-    }
-
     public virtual void Update()
     {
         // Locking then unlocking the cursor every frame, then hiding it, keeps the pointer hidden.

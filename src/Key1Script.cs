@@ -11,10 +11,6 @@ public class GameItem_Key_1
     /// Typed as object so the string tooltip set by name through the Boo runtime fits.
     /// </summary>
     public object toolTip;
-
-    public GameItem_Key_1() : base()
-    {
-    }
 }
 
 [System.Serializable]

@@ -5,10 +5,6 @@ public class Key2Spawn : UnityEngine.MonoBehaviour
 {
     public UnityEngine.GameObject key2;
 
-    public Key2Spawn() : base()
-    {
-    }
-
     /// <summary>
     /// Moves the existing key to this spawner's position; nothing new is created.
     /// </summary>

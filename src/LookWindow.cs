@@ -13,10 +13,6 @@ public class LookWindow : UnityEngine.MonoBehaviour
 
     public UnityEngine.AudioClip boo;
 
-    public LookWindow() : base()
-    {
-    }
-
     public virtual void Update()
     {
         // notSeenYet is set true inside the coroutine, so the scare plays once per scene.

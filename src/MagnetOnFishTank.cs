@@ -8,10 +8,6 @@ public class GameItem_Key_4
     public UnityEngine.Texture2D iconSel;
     public UnityEngine.Texture2D icon;
     public object toolTip;
-
-    public GameItem_Key_4() : base()
-    {
-    }
 }
 
 [System.Serializable]

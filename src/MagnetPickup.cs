@@ -8,10 +8,6 @@ public class GameItem_Magnet
     public UnityEngine.Texture2D iconSel;
     public UnityEngine.Texture2D icon;
     public object toolTip;
-
-    public GameItem_Magnet() : base()
-    {
-    }
 }
 
 [System.Serializable]

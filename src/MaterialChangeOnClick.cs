@@ -10,10 +10,6 @@ public class MaterialChangeOnClick : MonoBehaviour
 
     public  KeyPadPlayer minder;
 
-    public MaterialChangeOnClick()
-    {
-    }
-
     public virtual void OnMouseDown()
     {
         audio.Play();

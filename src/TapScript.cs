@@ -12,10 +12,6 @@ public class TapScript : UnityEngine.MonoBehaviour
 
     public takeFilledBottle fillBottle;
 
-    public TapScript() : base()
-    {
-    }
-
     public virtual void Update()
     {
         if (RuntimeServices.EqualityOperator(WhatAmILookingAt.currentObject, transform.name) && inv.inventoryShown)

@@ -13,10 +13,6 @@ public class WhatAmILookingAt : UnityEngine.MonoBehaviour
     [System.NonSerialized]
     public static object currentObject;
 
-    public WhatAmILookingAt() : base()
-    {
-    }
-
     static WhatAmILookingAt()
     {
         // Objects beyond 3 units are never reported.

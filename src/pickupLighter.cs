@@ -8,10 +8,6 @@ public class GameItem_Lighter
     public UnityEngine.Texture2D iconSel;
     public UnityEngine.Texture2D icon;
     public object toolTip;
-
-    public GameItem_Lighter() : base()
-    {
-    }
 }
 
 [System.Serializable]
